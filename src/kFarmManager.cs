@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class kFarmManager : MonoBehaviour {
+
+
+	void Start () {
+	
+	}
+	
+
+	void Update () {
+	
+	}
+}
