@@ -1,0 +1,6 @@
+public class mMarketItem {
+
+    public string BundleName { get; set; }
+
+    public double Amount { get; set; }
+}
