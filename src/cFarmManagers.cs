@@ -73,9 +73,7 @@ public class cFarmManagers : Singleton<cFarmManagers>
         {
             if (_type == ManagerType.Farm)
             {
-                // Close reports "Unassigned" capitalised while Open reports "unassigned", so the
-                // two differ in case.
-                string managerDetails = "Unassigned";
+                string managerDetails = "unassigned";
                 if (_playerFarmModel.playerManager != null)
                 {
                     managerDetails = _playerFarmModel.playerManager.Rank.ToString() + " " + _playerFarmModel.playerManager.BoostType.ToString();
@@ -87,7 +85,7 @@ public class cFarmManagers : Singleton<cFarmManagers>
             }
             else if (_type == ManagerType.Tractor)
             {
-                string managerDetails = "Unassigned";
+                string managerDetails = "unassigned";
 
                 if (Singleton<cGameplay>.Instance.PlayerTractorManager != null)
                 {
@@ -100,7 +98,7 @@ public class cFarmManagers : Singleton<cFarmManagers>
             }
             else if (_type == ManagerType.MiniVan)
             {
-                string managerDetails = "Unassigned";
+                string managerDetails = "unassigned";
 
                 if (Singleton<cGameplay>.Instance.PlayerMiniVanManager != null)
                 {

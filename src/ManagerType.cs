@@ -1,0 +1,5 @@
+public enum ManagerType {
+    Farm,
+    Tractor,
+    MiniVan
+};

@@ -1,0 +1,6 @@
+public class mPlayerManager {
+
+    public int Rank { get; set; }
+
+    public string BoostType { get; set; }
+}

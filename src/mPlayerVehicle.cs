@@ -1,0 +1,4 @@
+public class mPlayerVehicle {
+
+    public int Level { get; set; }
+}
