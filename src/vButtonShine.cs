@@ -35,12 +35,15 @@ public class vButtonShine : MonoBehaviour
     }
     public void PlayShine()
     {
-        // The activeInHierarchy check is needed because StartCoroutine fails on an inactive
-        // object; OnEnable then starts it later.
-        if (playShine == false&&this.gameObject.activeInHierarchy)
+        if (playShine == false)
         {
             playShine = true;
-            shineRoutine = StartCoroutine(PlayShineAnimation());
+            // The activeInHierarchy check is needed because StartCoroutine fails on an inactive
+            // object; OnEnable then starts it later.
+            if (this.gameObject.activeInHierarchy)
+            {
+                shineRoutine = StartCoroutine(PlayShineAnimation());
+            }
         }
     }
     IEnumerator PlayShineAnimation()
