@@ -94,7 +94,6 @@ namespace UnityEngine {
 
     public class Component : Object {
         public GameObject gameObject { get; internal set; }
-        public Transform transform => gameObject.transform;
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
     }
