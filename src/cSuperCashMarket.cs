@@ -21,10 +21,10 @@ public class cSuperCashMarket : Singleton<cSuperCashMarket> {
     }
 
     /// <summary>
-    /// Close before Open, or twice, fails because the view reference is null afterwards.
+    /// Close before Open, or a second Close while the first one animates, does nothing.
     /// </summary>
     public void Close() {
-        _marketView.Close();
+        _marketView?.Close();
         _marketView = null;
     }
     
