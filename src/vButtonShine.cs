@@ -63,8 +63,11 @@ public class vButtonShine : MonoBehaviour
     }
     public void StopShine()
     {
-        // The loop sees this only after its current wait ends.
         playShine = false;
+        if (shineRoutine != null)
+        {
+            StopCoroutine(shineRoutine);
+        }
         ResetShine();
     }
     private void ResetShine()
