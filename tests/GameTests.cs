@@ -8,9 +8,9 @@ using Xunit;
 // The controllers are singletons, so the tests share them and run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests {
+public class GameTests {
 
-    static JobTests() {
+    static GameTests() {
         Scene.Build();
     }
 
